@@ -10,7 +10,7 @@ namespace Flyweight
         {
             // Duplicate keys return the stored instance instead of creating another; a null key
             // makes Hashtable throw.
-            if (_flyweights.Contains(key) == true)
+            if (_flyweights.Contains(key))
             {
                 return _flyweights[key] as FlyweightBase;
             }
