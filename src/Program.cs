@@ -18,8 +18,8 @@ namespace Flyweight
 
             // Each key is new here, so three separate shared instances are created; repeating
             // a key would reuse one.
-            FlyweightBase fw = factory.GetFlyweight("C");
-            fw.StatefulOperation(--state);
+            FlyweightBase flyweightThird = factory.GetFlyweight("C");
+            flyweightThird.StatefulOperation(--state);
 
             // Don't share flyweight
             var flyweightUnshared = new UnsharedFlyweight();
