@@ -7,7 +7,7 @@ namespace Flyweight
         /// <summary>
         /// Holds the last value passed, which is why this type is not shared.
         /// </summary>
-        private Object _state;
+        private object _state;
 
         public override void StatefulOperation(object o)
         {
